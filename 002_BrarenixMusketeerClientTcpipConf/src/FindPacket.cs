@@ -1,0 +1,15 @@
+namespace Brarenix.Musketeer.Client.TcpipConfig
+{
+    /// <summary>
+    /// A 4-byte packet holding only the FIND command, broadcast to ask devices to report
+    /// themselves.
+    /// </summary>
+    class FindPacket : BasePacket
+    {
+        public FindPacket()
+            : base(4)
+        {
+            Command = "FIND";
+        }
+    }
+}
