@@ -26,24 +26,24 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             InitializeComponent();
             // Each entry pairs display text with the device code. FillGui selects entries by
             // matching that code against the Index field.
-            cmbSpeed.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("1200", (byte)Consts.eSerialSpeed.SS_1200));
-            cmbSpeed.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("2400", (byte)Consts.eSerialSpeed.SS_2400));
-            cmbSpeed.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("4800", (byte)Consts.eSerialSpeed.SS_4800));
-            cmbSpeed.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("9600", (byte)Consts.eSerialSpeed.SS_9600));
-            cmbSpeed.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("19200", (byte)Consts.eSerialSpeed.SS_19200));
-            cmbSpeed.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("38400", (byte)Consts.eSerialSpeed.SS_38400));
-            cmbSpeed.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("57600", (byte)Consts.eSerialSpeed.SS_57600));
-            cmbSpeed.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("115200", (byte)Consts.eSerialSpeed.SS_115200));
+            cmbSpeed.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("1200", (byte)Consts.eSerialSpeed.Speed1200));
+            cmbSpeed.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("2400", (byte)Consts.eSerialSpeed.Speed2400));
+            cmbSpeed.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("4800", (byte)Consts.eSerialSpeed.Speed4800));
+            cmbSpeed.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("9600", (byte)Consts.eSerialSpeed.Speed9600));
+            cmbSpeed.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("19200", (byte)Consts.eSerialSpeed.Speed19200));
+            cmbSpeed.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("38400", (byte)Consts.eSerialSpeed.Speed38400));
+            cmbSpeed.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("57600", (byte)Consts.eSerialSpeed.Speed57600));
+            cmbSpeed.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("115200", (byte)Consts.eSerialSpeed.Speed115200));
             // Only 8 data bits, no parity and the two listed flow modes are offered, so apply can
             // only write these values.
             cmbDataBit.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("8", 8));
-            cmbParity.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject(ResourceString.strNone, 0));
+            cmbParity.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject(ResourceStr.strNone, 0));
             cmbFlow.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("MD-N32", 0));
-            cmbFlow.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("MD-IP32 " + ResourceString.strOnBoard, (byte)Consts.eFlowControl.FC_Hardware));
-            MainHelper.SetToolTip(btnSearch, ResourceString.strSearch);
-            MainHelper.SetToolTip(btnApply, ResourceString.strApply);
-            MainHelper.SetToolTip(btnAbout, ResourceString.strAbout);
-            MainHelper.SetToolTip(btnExit, ResourceString.strExit);
+            cmbFlow.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("MD-IP32 " + ResourceStr.strOnBoard, (byte)Consts.eFlowControl.MDIP32));
+            MainHelper.SetToolTip(btnSearch, ResourceStr.strSearch);
+            MainHelper.SetToolTip(btnApply, ResourceStr.strApply);
+            MainHelper.SetToolTip(btnAbout, ResourceStr.strAbout);
+            MainHelper.SetToolTip(btnExit, ResourceStr.strExit);
             // Appends the application version to the window title.
             this.Text = this.Text + " " + Application.ProductVersion;
         }
@@ -120,10 +120,10 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
                     // The size box is limited to 10 to 255, so its value always fits in a byte.
                     delimiterSize = Byte.Parse(numDataPackingSize.Value.ToString());
                 }
-                Consts.eDhcpOption dhcpOption = Consts.eDhcpOption.ETHERNET_STYLE;
+                Consts.eDhcpOption dhcpOption = Consts.eDhcpOption.Off;
                 Consts.eFlowControl Flow = (Consts.eFlowControl)((Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject)cmbFlow.SelectedItem).Index;
-                Consts.eParity parity = Consts.eParity.SER_NO_PARITY;
-                Consts.eSerialDataSize serialData = Consts.eSerialDataSize.SER_DATA_8_BITS;
+                Consts.eParity parity = Consts.eParity.No;
+                Consts.eSerialDataSize serialData = Consts.eSerialDataSize.Size8Bit;
                 byte stopBit = (byte)Byte.Parse(cmbStopBit.SelectedItem.ToString());
                 fStatus = new frmStatus();
                 fStatus.Location = new System.Drawing.Point(this.Location.X + this.Size.Width / 2 - fStatus.Size.Width / 2, this.Location.Y + this.Size.Height / 2);
@@ -168,7 +168,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             bool nonConfig = false;
             FullPacket fullPacket = new FullPacket(packetArg.basePacket.Buffer);
             FillGui(fullPacket, ref nonConfig);
-            lblStatus.Text = nonConfig ? ResourceString.strNotconfigured : ResourceString.strConfigured;
+            lblStatus.Text = nonConfig ? ResourceStr.strNotconfigured : ResourceStr.strConfigured;
         }
         private void btnExit_Click(object sender, EventArgs e)
         {
@@ -231,7 +231,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
                     FullPacket fullPacket = new FullPacket(incoming[incoming.Count - 1].Buffer);
                     FillGui(fullPacket, ref nonConfig);
                 }
-                lblStatus.Text = nonConfig ? ResourceString.strNotconfigured : ResourceString.strConfigured;
+                lblStatus.Text = nonConfig ? ResourceStr.strNotconfigured : ResourceStr.strConfigured;
             }
             catch (Exception ex)
             {
@@ -471,9 +471,9 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             }
             try
             {
-                // Apply always writes ETHERNET_STYLE, so a unit reporting IP_STYLE is flagged as
+                // Apply always writes DHCP Off, so a unit reporting DHCP On is flagged as
                 // not configured.
-                if (fullPacket.DhcpOption == Consts.eDhcpOption.IP_STYLE)
+                if (fullPacket.DhcpOption == Consts.eDhcpOption.On)
                 {
                     nonConfig = true;
                 }
@@ -484,9 +484,9 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             }
             try
             {
-                // Any debug code other than LISTEN_IP, or a nonzero delimiter character, counts as
+                // Any debug code other than On, or a nonzero delimiter character, counts as
                 // a setting this tool does not support. The form cannot edit either of them.
-                if ((fullPacket.DebugCode != Consts.eDebugCode.LISTEN_IP) || (fullPacket.DelimiterChar != 000) || (fullPacket.StopBit != 1))
+                if ((fullPacket.DebugCode != Consts.eDebugCode.On) || (fullPacket.DelimiterChar != 000) || (fullPacket.StopBit != 1))
                 {
                     nonConfig = true;
                 }
@@ -511,7 +511,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             }
             if (!flag)
             {
-                MessageBox.Show(ResourceString.strWrongvalue);
+                MessageBox.Show(ResourceStr.strWrongvalue);
                 numericTextBox.Select();
                 numericTextBox.Focus();
             }
@@ -534,7 +534,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             }
             if (!flag)
             {
-                MessageBox.Show(ResourceString.strYoumustselectServerorClientMode);
+                MessageBox.Show(ResourceStr.strYoumustselectServerorClientMode);
                 rbServerMode.Select();
                 rbServerMode.Focus();
             }

@@ -78,9 +78,9 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             try
             {
                 sock = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-                // Sent to the limited broadcast address on port 1460; replies are read on local
+                // Sent to the BroadcastAddress setting on port 1460; replies are read on local
                 // port 5001.
-                remoteIPEndPoint = new IPEndPoint(IPAddress.Broadcast, 1460);
+                remoteIPEndPoint = new IPEndPoint(IPAddress.Parse(Settings.Default.BroadcastAddress), 1460);
                 localIPEndPoint = new IPEndPoint(IPAddress.Any, 5001);
                 // Binding a fixed port means a second operation started before the first closes
                 // its socket fails to bind.

@@ -48,11 +48,101 @@ namespace Brarenix.Musketeer.Client.TcpipConfig {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to About.
+        /// </summary>
+        internal static string strAbout {
+            get {
+                return ResourceManager.GetString("strAbout", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Apply.
+        /// </summary>
+        internal static string strApply {
+            get {
+                return ResourceManager.GetString("strApply", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Configured.
+        /// </summary>
+        internal static string strConfigured {
+            get {
+                return ResourceManager.GetString("strConfigured", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Exit.
+        /// </summary>
+        internal static string strExit {
+            get {
+                return ResourceManager.GetString("strExit", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to None.
+        /// </summary>
+        internal static string strNone {
+            get {
+                return ResourceManager.GetString("strNone", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Not configured.
+        /// </summary>
+        internal static string strNotconfigured {
+            get {
+                return ResourceManager.GetString("strNotconfigured", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to OnBoard.
+        /// </summary>
+        internal static string strOnBoard {
+            get {
+                return ResourceManager.GetString("strOnBoard", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Search.
+        /// </summary>
+        internal static string strSearch {
+            get {
+                return ResourceManager.GetString("strSearch", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Unable to download file.
         /// </summary>
         internal static string strUnabletodownloadfile {
             get {
                 return ResourceManager.GetString("strUnabletodownloadfile", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Wrong value.
+        /// </summary>
+        internal static string strWrongvalue {
+            get {
+                return ResourceManager.GetString("strWrongvalue", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to You must select Server or Client mode.
+        /// </summary>
+        internal static string strYoumustselectServerorClientMode {
+            get {
+                return ResourceManager.GetString("strYoumustselectServerorClientMode", resourceCulture);
             }
         }
     }

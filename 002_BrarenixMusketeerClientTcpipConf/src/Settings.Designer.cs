@@ -14,5 +14,17 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
                 return defaultInstance;
             }
         }
+
+        /// <summary>The address that operations send their UDP packets to</summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("255.255.255.255")]
+        public string BroadcastAddress
+        {
+            get
+            {
+                return ((string)(this["BroadcastAddress"]));
+            }
+        }
     }
 }
