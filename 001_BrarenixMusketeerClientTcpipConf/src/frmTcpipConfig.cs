@@ -193,12 +193,15 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
         }
         private void SearchReceiveEventHandler(object source, PacketArg packetArg)
         {
-            // The packet goes through a field because the delegate takes only the form. Invoke is
-            // synchronous, so the field is read on the UI thread before the next packet can
-            // overwrite it.
-            this.packetArg = packetArg;
-            MainHelper.FormDelegate d = new MainHelper.FormDelegate(SearchReceive);
-            this.Invoke(d, new object[] { this });
+            // The packet goes through a field because the delegate takes only the form. Replies
+            // can arrive on several threads at once, so the lock holds the next packet back until
+            // the synchronous Invoke has read the field on the UI thread.
+            lock (this)
+            {
+                this.packetArg = packetArg;
+                MainHelper.FormDelegate d = new MainHelper.FormDelegate(SearchReceive);
+                this.Invoke(d, new object[] { this });
+            }
         }
         private void ApplyReceiveEventHandler(object source, PacketArg packetArg)
         {

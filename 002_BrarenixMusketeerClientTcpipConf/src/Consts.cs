@@ -6,7 +6,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
     public static class Consts
     {
         /// <summary>
-        /// On is 0 and Off is 1, while the DebugCode setter always writes 1.
+        /// On is 0 and Off is 1.
         /// </summary>
         public enum eDebugCode
         {

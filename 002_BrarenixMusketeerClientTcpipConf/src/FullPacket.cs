@@ -169,8 +169,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             }
             set
             {
-                // The setter ignores its value and always stores 1.
-                buffer[34] = 1;
+                buffer[34] = value;
             }
         }
 
@@ -249,8 +248,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             }
             set
             {
-                // The setter ignores its value and always stores 1.
-                buffer[43] = 1;
+                buffer[43] = (byte)value;
             }
         }
 
@@ -298,9 +296,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             }
             set
             {
-                // The setter always stores 0; the passed value is parsed but discarded.
-                buffer[47] = 0;
-                byte.Parse(value.ToString());
+                buffer[47] = value;
             }
         }
 
