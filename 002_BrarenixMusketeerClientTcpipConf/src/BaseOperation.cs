@@ -105,8 +105,10 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             {
                 byte[] bufZeroNotUsed = new byte[50];
                 recv = 0;
-                sock.BeginReceiveFrom(bufZeroNotUsed, 0, bufZeroNotUsed.Length, SocketFlags.None, ref endPoint, OnReceive, bufZeroNotUsed);
+                // Listed before the receive is posted: a reply already waiting completes it at
+                // once, and OnReceive drops what arrives while the list is still empty.
                 receivedBuffers.Add(bufZeroNotUsed);
+                sock.BeginReceiveFrom(bufZeroNotUsed, 0, bufZeroNotUsed.Length, SocketFlags.None, ref endPoint, OnReceive, bufZeroNotUsed);
                 Thread.Sleep(60);
                 if (i > 0)
                 {
@@ -120,8 +122,8 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             {
                 byte[] buf = new byte[50];
                 recv = 0;
-                sock.BeginReceiveFrom(buf, 0, buf.Length, SocketFlags.None, ref endPoint, OnReceive, buf);
                 receivedBuffers.Add(buf);
+                sock.BeginReceiveFrom(buf, 0, buf.Length, SocketFlags.None, ref endPoint, OnReceive, buf);
                 Thread.Sleep(300);
             }
             while (recv > 0);
@@ -131,8 +133,8 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             {
                 byte[] buf = new byte[50];
                 recv = 0;
-                sock.BeginReceiveFrom(buf, 0, buf.Length, SocketFlags.None, ref endPoint, OnReceive, buf);
                 receivedBuffers.Add(buf);
+                sock.BeginReceiveFrom(buf, 0, buf.Length, SocketFlags.None, ref endPoint, OnReceive, buf);
                 Thread.Sleep(300);
             }
             sock.Shutdown(SocketShutdown.Both);
