@@ -41,10 +41,9 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
                 IPEndPoint ipep = new IPEndPoint(IPAddress.Parse(ip), port);
                 server = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 server.Connect(ipep);
-                // Uses <= so a final partial chunk is sent; when the length is an exact multiple
-                // of 512 the last pass sends an empty chunk, e.g. 1024 bytes gives chunks 512,
-                // 512, 0.
-                for (int i = 0; i <= bytesToSend.Length / Consts.DOWNLOAD_PACKET_BYTES; i++)
+                // One pass per chunk that holds bytes, the last one partial; 1024 bytes gives
+                // chunks 512 and 512, and an empty file none.
+                for (int i = 0; i * Consts.DOWNLOAD_PACKET_BYTES < bytesToSend.Length; i++)
                 {
                     int limit = Math.Min(Consts.DOWNLOAD_PACKET_BYTES, bytesToSend.Length - i * Consts.DOWNLOAD_PACKET_BYTES);
                     byte[] arr = fileBytesList.GetRange(i * Consts.DOWNLOAD_PACKET_BYTES, limit).ToArray();

@@ -1,7 +1,8 @@
 // Stand-in for the serial-to-Ethernet units, which are a device and are not rebuilt here. It
 // answers on UDP 127.0.0.1:1460 as a unit would, from a 49-byte record per unit: FIND gets every
 // record; SETT naming a unit by MAC (bytes 4-9) stores bytes 10-48 into it and gets the new
-// record back. Anything else is ignored.
+// record back; SETD naming a unit records its download mode and takes one TCP connection on
+// 127.0.0.1 at the unit's local port, answering each block, until END. Anything else is ignored.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -19,7 +20,11 @@ namespace DeviceStandIn
 
         /// <summary>The units' records, in the order that FIND answers them.</summary>
         public readonly List<byte[]> Records = new List<byte[]>();
+        /// <summary>The download mode of the last SETD, and the bytes of the last finished download.</summary>
+        public byte? DownloadMode;
+        public byte[] Downloaded;
         private UdpClient udp;
+        private TcpListener listener;
 
         public Units()
         {
@@ -87,12 +92,50 @@ namespace DeviceStandIn
                     Console.WriteLine("SETT {0}: stored {1}", Mac(unit), BitConverter.ToString(unit, 10));
                     udp.Send(unit, unit.Length, from);
                 }
+                else if (command == "SETD" && unit != null)
+                {
+                    DownloadMode = data[10];
+                    Console.WriteLine("SETD {0}: download mode {1}", Mac(unit), data[10]);
+                    listener = new TcpListener(IPAddress.Loopback, unit[23] << 8 | unit[24]);
+                    listener.Start();
+                    new Thread(Download) { IsBackground = true }.Start();
+                }
             }
+        }
+
+        private void Download()
+        {
+            List<byte> received = new List<byte>();
+            byte[] block = new byte[1024];
+            using (Socket client = listener.AcceptSocket())
+            {
+                listener.Stop();
+                while (true)
+                {
+                    int n = client.Receive(block);
+                    if (n == 0)
+                    {
+                        return; // closed before END
+                    }
+                    if (n == 3 && Encoding.ASCII.GetString(block, 0, 3) == "END")
+                    {
+                        break;
+                    }
+                    received.AddRange(new ArraySegment<byte>(block, 0, n));
+                    client.Send(Encoding.ASCII.GetBytes("OK"));
+                }
+            }
+            Downloaded = received.ToArray();
+            Console.WriteLine("Download finished: {0} bytes", Downloaded.Length);
         }
 
         public void Dispose()
         {
             udp.Close();
+            if (listener != null)
+            {
+                listener.Stop();
+            }
         }
 
         static void Main()
