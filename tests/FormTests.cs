@@ -50,6 +50,10 @@ namespace TcpipConfig.Tests
                 Assert.Equal(new object[] { "1" }, Find<ComboBox>(form, "cmbStopBit").Items.Cast<object>());
                 Assert.False(Find<Button>(form, "btnApply").Enabled);
                 Assert.True(Find<Button>(form, "btnSearch").Enabled);
+                // Mixed is one of the three network modes: choosing it clears Client.
+                Find<RadioButton>(form, "rbClientMode").Checked = true;
+                Find<RadioButton>(form, "rbMixedMode").Checked = true;
+                Assert.False(Find<RadioButton>(form, "rbClientMode").Checked);
             }
         }
 

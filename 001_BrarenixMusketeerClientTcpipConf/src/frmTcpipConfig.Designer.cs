@@ -184,6 +184,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             // 
             this.grpNetworkMode.Controls.Add(this.rbServerMode);
             this.grpNetworkMode.Controls.Add(this.rbClientMode);
+            this.grpNetworkMode.Controls.Add(this.rbMixedMode);
             resources.ApplyResources(this.grpNetworkMode, "grpNetworkMode");
             this.grpNetworkMode.Name = "grpNetworkMode";
             this.grpNetworkMode.TabStop = false;
@@ -562,7 +563,6 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             this.Controls.Add(this.btnExit);
             this.Controls.Add(this.grdItemsFound);
             this.Controls.Add(this.btnSearch);
-            this.Controls.Add(this.rbMixedMode);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.Name = "frmTcpipConfig";

@@ -341,8 +341,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             try
             {
                 // Tags are Client "0", Mixed "1" and Server "2". All three buttons are set
-                // explicitly because rbMixedMode sits on the form rather than in grpNetworkMode,
-                // so it is not grouped with the other two.
+                // explicitly, so a mode matching none of the tags leaves none checked.
                 int fullMode = 1; //Mixed mode
                 fullMode = (int)fullPacket.Mode;
                 rbClientMode.Checked = (Convert.ToInt32(rbClientMode.Tag) == fullMode);
