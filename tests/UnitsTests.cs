@@ -111,6 +111,22 @@ namespace TcpipConfig.Tests
             Assert.Equal("Configured", Status);
         }
 
+        [Fact]
+        public void SearchWithItsPortTakenShowsTheErrorAndEndsWithNoUnit()
+        {
+            using (Socket taken = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp) { ExclusiveAddressUse = true })
+            {
+                taken.Bind(new IPEndPoint(IPAddress.Any, 5001));
+                Find<Button>(form, "btnSearch").PerformClick();
+                Func<Form> message = () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                Assert.True(PumpUntil(() => message() != null, 5000));
+                message().Invoke((MethodInvoker)message().Close);
+                Assert.True(PumpUntil(() => Find<Button>(form, "btnSearch").Enabled, 10000));
+                Assert.Equal(0, grid.Rows.Count);
+                Assert.False(Find<Button>(form, "btnApply").Enabled);
+            }
+        }
+
         [Theory]
         [InlineData(42, 15, true)] // inactivity 1-29
         [InlineData(42, 30, false)]

@@ -69,6 +69,12 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
         public virtual void DoOperation()
         {
             DoSend();
+            // A failed send leaves no socket: the operation then ends at once, with no reply.
+            if (sock == null)
+            {
+                FinishEvent(false, new EventArgs());
+                return;
+            }
             Thread.Sleep(delay);
             DoReceive();
         }
@@ -90,8 +96,12 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             }
             catch (Exception ex)
             {
-                // On failure sock may be null or unbound, and DoReceive that follows will then
-                // throw.
+                // The socket is closed and dropped, so DoOperation does not receive on it.
+                if (sock != null)
+                {
+                    sock.Close();
+                    sock = null;
+                }
                 MessageBox.Show(ex.Message);
             }
         }
