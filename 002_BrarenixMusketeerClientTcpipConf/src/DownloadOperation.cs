@@ -58,6 +58,10 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             }
             catch
             {
+                if (server != null)
+                {
+                    server.Close();
+                }
                 MessageBox.Show(ResourceStr.strUnabletodownloadfile);
             }
         }
