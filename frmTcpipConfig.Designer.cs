@@ -50,12 +50,12 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             this.cmbStopBit = new System.Windows.Forms.ComboBox();
             this.lblSerialSpeed = new System.Windows.Forms.Label();
             this.cmbSpeed = new System.Windows.Forms.ComboBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblDataBit = new System.Windows.Forms.Label();
             this.cmbDataBit = new System.Windows.Forms.ComboBox();
             this.lblParity = new System.Windows.Forms.Label();
             this.cmbParity = new System.Windows.Forms.ComboBox();
             this.grpOption = new System.Windows.Forms.GroupBox();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.grpDataPacking = new System.Windows.Forms.GroupBox();
             this.chkDataPackingSize = new System.Windows.Forms.CheckBox();
             this.numDataPackingSize = new System.Windows.Forms.NumericUpDown();
             this.lblByte = new System.Windows.Forms.Label();
@@ -69,7 +69,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             this.grpStatus = new System.Windows.Forms.GroupBox();
             this.lblStatus = new System.Windows.Forms.Label();
             this.tmrEnable = new System.Windows.Forms.Timer(this.components);
-            this.grdDevice = new System.Windows.Forms.GroupBox();
+            this.grpDevice = new System.Windows.Forms.GroupBox();
             this.lblFlow = new System.Windows.Forms.Label();
             this.cmbFlow = new System.Windows.Forms.ComboBox();
             this.chkInactivityEnabled = new System.Windows.Forms.CheckBox();
@@ -82,12 +82,12 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             ((System.ComponentModel.ISupportInitialize)(this.eSerialSpeedBindingSource)).BeginInit();
             this.grpSerial.SuspendLayout();
             this.grpOption.SuspendLayout();
-            this.groupBox1.SuspendLayout();
+            this.grpDataPacking.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numDataPackingSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numDataPackingTime)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numInactivity)).BeginInit();
             this.grpStatus.SuspendLayout();
-            this.grdDevice.SuspendLayout();
+            this.grpDevice.SuspendLayout();
             this.SuspendLayout();
             // 
             // btnSearch
@@ -313,7 +313,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             this.grpSerial.Controls.Add(this.cmbStopBit);
             this.grpSerial.Controls.Add(this.lblSerialSpeed);
             this.grpSerial.Controls.Add(this.cmbSpeed);
-            this.grpSerial.Controls.Add(this.label1);
+            this.grpSerial.Controls.Add(this.lblDataBit);
             this.grpSerial.Controls.Add(this.cmbDataBit);
             resources.ApplyResources(this.grpSerial, "grpSerial");
             this.grpSerial.Name = "grpSerial";
@@ -349,10 +349,10 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             this.cmbSpeed.Name = "cmbSpeed";
             this.cmbSpeed.ValueMember = "Object";
             // 
-            // label1
+            // lblDataBit
             // 
-            resources.ApplyResources(this.label1, "label1");
-            this.label1.Name = "label1";
+            resources.ApplyResources(this.lblDataBit, "lblDataBit");
+            this.lblDataBit.Name = "lblDataBit";
             // 
             // cmbDataBit
             // 
@@ -380,7 +380,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             // grpOption
             // 
             this.grpOption.Controls.Add(this.chkInactivityEnabled);
-            this.grpOption.Controls.Add(this.groupBox1);
+            this.grpOption.Controls.Add(this.grpDataPacking);
             this.grpOption.Controls.Add(this.lblSec);
             this.grpOption.Controls.Add(this.lblInactivityTime);
             this.grpOption.Controls.Add(this.numInactivity);
@@ -388,18 +388,18 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             this.grpOption.Name = "grpOption";
             this.grpOption.TabStop = false;
             // 
-            // groupBox1
+            // grpDataPacking
             // 
-            this.groupBox1.Controls.Add(this.chkDataPackingSize);
-            this.groupBox1.Controls.Add(this.numDataPackingSize);
-            this.groupBox1.Controls.Add(this.lblByte);
-            this.groupBox1.Controls.Add(this.numDataPackingTime);
-            this.groupBox1.Controls.Add(this.lblMS);
-            this.groupBox1.Controls.Add(this.lblDataPackingSize);
-            this.groupBox1.Controls.Add(this.lblDataPackingTime);
-            resources.ApplyResources(this.groupBox1, "groupBox1");
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.TabStop = false;
+            this.grpDataPacking.Controls.Add(this.chkDataPackingSize);
+            this.grpDataPacking.Controls.Add(this.numDataPackingSize);
+            this.grpDataPacking.Controls.Add(this.lblByte);
+            this.grpDataPacking.Controls.Add(this.numDataPackingTime);
+            this.grpDataPacking.Controls.Add(this.lblMS);
+            this.grpDataPacking.Controls.Add(this.lblDataPackingSize);
+            this.grpDataPacking.Controls.Add(this.lblDataPackingTime);
+            resources.ApplyResources(this.grpDataPacking, "grpDataPacking");
+            this.grpDataPacking.Name = "grpDataPacking";
+            this.grpDataPacking.TabStop = false;
             // 
             // chkDataPackingSize
             // 
@@ -506,13 +506,13 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             this.tmrEnable.Interval = 1500;
             this.tmrEnable.Tick += new System.EventHandler(this.tmrEnable_Tick);
             // 
-            // grdDevice
+            // grpDevice
             // 
-            this.grdDevice.Controls.Add(this.lblFlow);
-            this.grdDevice.Controls.Add(this.cmbFlow);
-            resources.ApplyResources(this.grdDevice, "grdDevice");
-            this.grdDevice.Name = "grdDevice";
-            this.grdDevice.TabStop = false;
+            this.grpDevice.Controls.Add(this.lblFlow);
+            this.grpDevice.Controls.Add(this.cmbFlow);
+            resources.ApplyResources(this.grpDevice, "grpDevice");
+            this.grpDevice.Name = "grpDevice";
+            this.grpDevice.TabStop = false;
             // 
             // lblFlow
             // 
@@ -551,7 +551,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             // 
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.grdDevice);
+            this.Controls.Add(this.grpDevice);
             this.Controls.Add(this.grpStatus);
             this.Controls.Add(this.grpOption);
             this.Controls.Add(this.grpSerial);
@@ -577,15 +577,15 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             this.grpSerial.PerformLayout();
             this.grpOption.ResumeLayout(false);
             this.grpOption.PerformLayout();
-            this.groupBox1.ResumeLayout(false);
-            this.groupBox1.PerformLayout();
+            this.grpDataPacking.ResumeLayout(false);
+            this.grpDataPacking.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numDataPackingSize)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numDataPackingTime)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numInactivity)).EndInit();
             this.grpStatus.ResumeLayout(false);
             this.grpStatus.PerformLayout();
-            this.grdDevice.ResumeLayout(false);
-            this.grdDevice.PerformLayout();
+            this.grpDevice.ResumeLayout(false);
+            this.grpDevice.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -621,12 +621,12 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
         private System.Windows.Forms.ComboBox cmbSpeed;
         private System.Windows.Forms.Label lblParity;
         private System.Windows.Forms.ComboBox cmbParity;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblDataBit;
         private System.Windows.Forms.ComboBox cmbDataBit;
         private System.Windows.Forms.GroupBox grpOption;
         private System.Windows.Forms.Label lblInactivityTime;
         private System.Windows.Forms.CheckBox chkDHCP;
-        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox grpDataPacking;
         private System.Windows.Forms.Label lblSec;
         private System.Windows.Forms.Label lblDataPackingTime;
         private System.Windows.Forms.Label lblDataPackingSize;
@@ -641,7 +641,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
         private System.Windows.Forms.GroupBox grpStatus;
         private System.Windows.Forms.Label lblStatus;
         private System.Windows.Forms.Timer tmrEnable;
-        private System.Windows.Forms.GroupBox grdDevice;
+        private System.Windows.Forms.GroupBox grpDevice;
         private System.Windows.Forms.Label lblFlow;
         private System.Windows.Forms.ComboBox cmbFlow;
         private System.Windows.Forms.CheckBox chkInactivityEnabled;

@@ -86,7 +86,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             grpStatus.Enabled = false;
             grpOption.Enabled = false;
             grpSerial.Enabled = false;
-            grdDevice.Enabled = false;
+            grpDevice.Enabled = false;
             operation.RunOperationThread();
         }
         private void btnApply_Click(object sender, EventArgs e)
@@ -263,7 +263,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             grpOption.Enabled = grpStatus.Enabled;
             grpSerial.Enabled = grpStatus.Enabled;
             grpConfiguration.Enabled = grpStatus.Enabled;
-            grdDevice.Enabled = grpStatus.Enabled;
+            grpDevice.Enabled = grpStatus.Enabled;
             btnApply.Enabled = grpStatus.Enabled;
             btnSearch.Enabled = true;
         }
