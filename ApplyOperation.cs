@@ -17,26 +17,27 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
         {
             // SettPacket wraps sendBuffer without copying and rewrites its first four bytes to
             // SETT.
-            packet = new SettPacket(sendBuffer);
-            (packet as SettPacket).IpAddress = ipAddress;
-            (packet as SettPacket).SubnetMask = subnet;
-            (packet as SettPacket).GatewayAddress = gateway;
-            (packet as SettPacket).Port = port;
-            (packet as SettPacket).ServerAddress = serverAddress;
-            (packet as SettPacket).ServerPort = serverPort;
-            (packet as SettPacket).SerialSpeed = speed;
-            (packet as SettPacket).Mode = mode;
-            (packet as SettPacket).DelimiterIdleTime = delimiterIdleTime;
-            (packet as SettPacket).DelimiterTime = delimiterTime;
-            (packet as SettPacket).DhcpOption = dhcpOption;
-            (packet as SettPacket).FlowControl = flowControl;
-            (packet as SettPacket).SerialDataSize = serialDataSize;
-            (packet as SettPacket).Parity = parity;
-            (packet as SettPacket).StopBit = stopBit;
-            (packet as SettPacket).DebugCode = Consts.eDebugCode.On;
-            (packet as SettPacket).DelimiterChar = 0;
-            (packet as SettPacket).DelimiterSize = delimiterSize;
-            (packet as SettPacket).UdpOption = 0;
+            SettPacket settPacket = new SettPacket(sendBuffer);
+            packet = settPacket;
+            settPacket.IpAddress = ipAddress;
+            settPacket.SubnetMask = subnet;
+            settPacket.GatewayAddress = gateway;
+            settPacket.Port = port;
+            settPacket.ServerAddress = serverAddress;
+            settPacket.ServerPort = serverPort;
+            settPacket.SerialSpeed = speed;
+            settPacket.Mode = mode;
+            settPacket.DelimiterIdleTime = delimiterIdleTime;
+            settPacket.DelimiterTime = delimiterTime;
+            settPacket.DhcpOption = dhcpOption;
+            settPacket.FlowControl = flowControl;
+            settPacket.SerialDataSize = serialDataSize;
+            settPacket.Parity = parity;
+            settPacket.StopBit = stopBit;
+            settPacket.DebugCode = Consts.eDebugCode.On;
+            settPacket.DelimiterChar = 0;
+            settPacket.DelimiterSize = delimiterSize;
+            settPacket.UdpOption = 0;
         }
     }
 }

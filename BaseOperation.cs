@@ -113,12 +113,12 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             // 60 ms and then 260 ms.
             for (int i = 0; i < 3; i++)
             {
-                byte[] bufZeroNotUsed = new byte[50];
+                byte[] buf = new byte[50];
                 recv = 0;
                 // Listed before the receive is posted: a reply already waiting completes it at
                 // once, and OnReceive drops what arrives while the list is still empty.
-                receivedBuffers.Add(bufZeroNotUsed);
-                sock.BeginReceiveFrom(bufZeroNotUsed, 0, bufZeroNotUsed.Length, SocketFlags.None, ref endPoint, OnReceive, bufZeroNotUsed);
+                receivedBuffers.Add(buf);
+                sock.BeginReceiveFrom(buf, 0, buf.Length, SocketFlags.None, ref endPoint, OnReceive, buf);
                 Thread.Sleep(60);
                 if (i > 0)
                 {

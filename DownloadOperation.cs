@@ -22,13 +22,14 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
         public DownloadOperation(string macAddress, string ip, int port, Consts.eDownloadMode downloadMode, byte[] bytesToSend)
             : base(3000)
         {
-            packet = new DownloadPacket();
+            DownloadPacket downloadPacket = new DownloadPacket();
+            packet = downloadPacket;
             this.ip = ip;
             this.port = port;
             this.bytesToSend = bytesToSend;
-            (packet as DownloadPacket).Command = Consts.SETD_STRING;
-            (packet as DownloadPacket).MacAddress = macAddress;
-            (packet as DownloadPacket).DownloadMode = downloadMode;
+            downloadPacket.Command = Consts.SETD_STRING;
+            downloadPacket.MacAddress = macAddress;
+            downloadPacket.DownloadMode = downloadMode;
         }
 
         public void MoveFileFunction()
