@@ -16,8 +16,6 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
         BaseOperation operation;
         PacketArg packetArg;
         frmStatus fStatus;
-        decimal dec;
-        byte s;
 
         //******************************Methods*************************************//
 
@@ -26,20 +24,20 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             InitializeComponent();
             // Each entry pairs display text with the device code. FillGui selects entries by
             // matching that code against the Index field.
-            cmbSpeed.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("1200", (byte)Consts.eSerialSpeed.Speed1200));
-            cmbSpeed.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("2400", (byte)Consts.eSerialSpeed.Speed2400));
-            cmbSpeed.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("4800", (byte)Consts.eSerialSpeed.Speed4800));
-            cmbSpeed.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("9600", (byte)Consts.eSerialSpeed.Speed9600));
-            cmbSpeed.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("19200", (byte)Consts.eSerialSpeed.Speed19200));
-            cmbSpeed.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("38400", (byte)Consts.eSerialSpeed.Speed38400));
-            cmbSpeed.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("57600", (byte)Consts.eSerialSpeed.Speed57600));
-            cmbSpeed.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("115200", (byte)Consts.eSerialSpeed.Speed115200));
+            cmbSpeed.Items.Add(new CompositeObject("1200", (byte)Consts.eSerialSpeed.Speed1200));
+            cmbSpeed.Items.Add(new CompositeObject("2400", (byte)Consts.eSerialSpeed.Speed2400));
+            cmbSpeed.Items.Add(new CompositeObject("4800", (byte)Consts.eSerialSpeed.Speed4800));
+            cmbSpeed.Items.Add(new CompositeObject("9600", (byte)Consts.eSerialSpeed.Speed9600));
+            cmbSpeed.Items.Add(new CompositeObject("19200", (byte)Consts.eSerialSpeed.Speed19200));
+            cmbSpeed.Items.Add(new CompositeObject("38400", (byte)Consts.eSerialSpeed.Speed38400));
+            cmbSpeed.Items.Add(new CompositeObject("57600", (byte)Consts.eSerialSpeed.Speed57600));
+            cmbSpeed.Items.Add(new CompositeObject("115200", (byte)Consts.eSerialSpeed.Speed115200));
             // Only 8 data bits, no parity and the two listed flow modes are offered, so apply can
             // only write these values.
-            cmbDataBit.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("8", 8));
-            cmbParity.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject(ResourceStr.strNone, 0));
-            cmbFlow.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("MD-N32", 0));
-            cmbFlow.Items.Add(new Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject("MD-IP32 " + ResourceStr.strOnBoard, (byte)Consts.eFlowControl.MDIP32));
+            cmbDataBit.Items.Add(new CompositeObject("8", 8));
+            cmbParity.Items.Add(new CompositeObject(ResourceStr.strNone, 0));
+            cmbFlow.Items.Add(new CompositeObject("MD-N32", 0));
+            cmbFlow.Items.Add(new CompositeObject("MD-IP32 " + ResourceStr.strOnBoard, (byte)Consts.eFlowControl.MDIP32));
             MainHelper.SetToolTip(btnSearch, ResourceStr.strSearch);
             MainHelper.SetToolTip(btnApply, ResourceStr.strApply);
             MainHelper.SetToolTip(btnAbout, ResourceStr.strAbout);
@@ -98,22 +96,17 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             {
                 btnApply.Enabled = false;
                 btnSearch.Enabled = false;
-                // The combo Index holds the eSerialSpeed byte, and Enum.Parse reads that number
-                // back as its string. For example, Index 3 parses to whatever member has the value
-                // 3.
-                string serialSpeedStr = ((Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject)cmbSpeed.SelectedItem).Index.ToString();
-                Consts.eSerialSpeed serialSpeed = (Consts.eSerialSpeed)Enum.Parse(typeof(Consts.eSerialSpeed), serialSpeedStr);
+                // The combo Index holds the eSerialSpeed byte.
+                Consts.eSerialSpeed serialSpeed = (Consts.eSerialSpeed)((CompositeObject)cmbSpeed.SelectedItem).Index;
                 Consts.eMode mode = MainHelper.GetMode(grpNetworkMode);
                 // Idle time and packing size are written as 0 when their checkbox is off, which
                 // matches the "off" values FillGui recognises.
                 int delimiterIdleTime = 0;
                 if (chkInactivityEnabled.Checked)
                 {
-                    decimal decValue = numInactivity.Value;
-                    delimiterIdleTime = Int32.Parse(decValue.ToString());
+                    delimiterIdleTime = Int32.Parse(numInactivity.Value.ToString());
                 }
-                decimal decimalTime = numDataPackingTime.Value;
-                int delimiterTime = Int32.Parse(decimalTime.ToString());
+                int delimiterTime = Int32.Parse(numDataPackingTime.Value.ToString());
                 byte delimiterSize = 0;
                 if (chkDataPackingSize.Checked)
                 {
@@ -121,10 +114,10 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
                     delimiterSize = Byte.Parse(numDataPackingSize.Value.ToString());
                 }
                 Consts.eDhcpOption dhcpOption = Consts.eDhcpOption.Off;
-                Consts.eFlowControl Flow = (Consts.eFlowControl)((Brarenix.Musketeer.Shared.CommonHelpers.CompositeObject)cmbFlow.SelectedItem).Index;
+                Consts.eFlowControl Flow = (Consts.eFlowControl)((CompositeObject)cmbFlow.SelectedItem).Index;
                 Consts.eParity parity = Consts.eParity.No;
                 Consts.eSerialDataSize serialData = Consts.eSerialDataSize.Size8Bit;
-                byte stopBit = (byte)Byte.Parse(cmbStopBit.SelectedItem.ToString());
+                byte stopBit = Byte.Parse(cmbStopBit.SelectedItem.ToString());
                 fStatus = new frmStatus();
                 fStatus.Location = new System.Drawing.Point(this.Location.X + this.Size.Width / 2 - fStatus.Size.Width / 2, this.Location.Y + this.Size.Height / 2);
                 fStatus.Show();
@@ -342,8 +335,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             {
                 // Tags are Client "0", Mixed "1" and Server "2". All three buttons are set
                 // explicitly, so a mode matching none of the tags leaves none checked.
-                int fullMode = 1; //Mixed mode
-                fullMode = (int)fullPacket.Mode;
+                int fullMode = (int)fullPacket.Mode;
                 rbClientMode.Checked = (Convert.ToInt32(rbClientMode.Tag) == fullMode);
                 rbServerMode.Checked = (Convert.ToInt32(rbServerMode.Tag) == fullMode);
                 rbMixedMode.Checked = (Convert.ToInt32(rbMixedMode.Tag) == fullMode);
@@ -382,8 +374,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
                 // Only "None" parity is listed, so any nonzero parity from the unit is flagged
                 // rather than shown.
                 cmbParity.SelectedIndex = 0;
-                s = (byte)fullPacket.Parity;
-                if (s > 0)
+                if (fullPacket.Parity != Consts.eParity.No)
                 {
                     nonConfig = true;
                 }
@@ -396,8 +387,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             {
                 // The stop bit list holds a single entry, and only a value of 1 is supported.
                 cmbStopBit.SelectedIndex = 0;
-                s = fullPacket.StopBit;
-                if (s != 1)
+                if (fullPacket.StopBit != 1)
                 {
                     nonConfig = true;
                 }
@@ -410,11 +400,11 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             {
                 // Idle time 0 means the feature is off. Values 30 to 65535 fill the box. Anything
                 // from 1 to 29 satisfies neither branch and is flagged as unsupported.
-                decimal dec = decimal.Parse(fullPacket.DelimiterIdleTime.ToString());
+                decimal dec = fullPacket.DelimiterIdleTime;
                 bool flag = false;
                 if ((dec >= numInactivity.Minimum) && (dec <= numInactivity.Maximum))
                 {
-                    numInactivity.Value = decimal.Parse(fullPacket.DelimiterIdleTime.ToString());
+                    numInactivity.Value = dec;
                     numInactivity.Enabled = true;
                     chkInactivityEnabled.Checked = true;
                     flag = true;
@@ -437,7 +427,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             }
             try
             {
-                numDataPackingTime.Value = decimal.Parse(fullPacket.DelimiterTime.ToString());
+                numDataPackingTime.Value = fullPacket.DelimiterTime;
             }
             catch
             {
@@ -451,7 +441,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
                 numDataPackingSize.Enabled = false;
                 // Packing size 0 means off. Values 10 to 255 fill the box. Values 1 to 9, or
                 // anything above 255, are flagged.
-                dec = decimal.Parse(fullPacket.DelimiterSize.ToString());
+                decimal dec = fullPacket.DelimiterSize;
                 if ((dec >= numDataPackingSize.Minimum) && (dec <= numDataPackingSize.Maximum))
                 {
                     chkDataPackingSize.Checked = true;
@@ -503,7 +493,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             bool flag = false;
             try
             {
-                Int32 num = Int32.Parse(numericTextBox.Text.ToString());
+                Int32 num = Int32.Parse(numericTextBox.Text);
                 // Any positive number passes here. The upper limit is left to the text box's
                 // MaxNumber of 65534.
                 flag = num > 0;
