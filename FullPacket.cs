@@ -203,13 +203,13 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             {
                 // Reads bytes 37-38 as a big-endian 16-bit value; byte.Parse throws if it exceeds
                 // 255.
-                return byte.Parse((buffer[37 + 1] + buffer[37] * 256).ToString());
+                return byte.Parse((buffer[38] + buffer[37] * 256).ToString());
             }
             set
             {
                 // The high byte is always written as zero, so only 0-255 can be stored.
                 buffer[37] = 0;
-                buffer[37 + 1] = byte.Parse(value.ToString());
+                buffer[38] = value;
             }
         }
 
@@ -218,7 +218,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             get
             {
                 // Big-endian: bytes 0x01 0x2C read as 300.
-                return int.Parse((buffer[39] * 256 + buffer[40]).ToString());
+                return buffer[39] * 256 + buffer[40];
             }
             set
             {
@@ -232,7 +232,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
         {
             get
             {
-                return int.Parse((buffer[41] * 256 + buffer[42]).ToString());
+                return buffer[41] * 256 + buffer[42];
             }
             set
             {

@@ -57,8 +57,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
         public static byte[] IpToBytes(string ip)
         {
             byte[] array = new byte[4];
-            string IPText = ip;
-            string[] IPValues = IPText.Split('.');
+            string[] IPValues = ip.Split('.');
             for (int i = 0; i < 4; i++)
             {
                 array[i] = Convert.ToByte(IPValues[i]);
