@@ -35,9 +35,9 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             settPacket.Parity = parity;
             settPacket.StopBit = stopBit;
             settPacket.DebugCode = Consts.eDebugCode.On;
-            settPacket.DelimiterChar = 0;
+            settPacket.DelimiterChar = Consts.DELIMITER_CHAR;
             settPacket.DelimiterSize = delimiterSize;
-            settPacket.UdpOption = 0;
+            settPacket.UdpOption = Consts.UDP_OPTION;
         }
     }
 }

@@ -167,8 +167,8 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
                     recv = sock.EndReceiveFrom(ar, ref epRx);
                     if (receivedBuffers.Count >= 1)
                     {
-                        byte[] buf = new byte[49];
-                        Array.Copy((byte[])ar.AsyncState, buf, 49);
+                        byte[] buf = new byte[Consts.FULL_BUFFER_SIZE];
+                        Array.Copy((byte[])ar.AsyncState, buf, Consts.FULL_BUFFER_SIZE);
                         PacketArg packetArg = new PacketArg(new BasePacket(buf));
                         isReceivedSomthing = true;
                         ReceiveEvent(this, packetArg);

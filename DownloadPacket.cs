@@ -38,7 +38,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
         }
 
         public DownloadPacket()
-            : base(49)
+            : base(Consts.FULL_BUFFER_SIZE)
         {
         }
     }

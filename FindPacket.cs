@@ -7,9 +7,9 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
     class FindPacket : BasePacket
     {
         public FindPacket()
-            : base(4)
+            : base(Consts.BASE_BUFFER_SIZE)
         {
-            Command = "FIND";
+            Command = Consts.FIND_STRING;
         }
     }
 }

@@ -12,7 +12,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
     public class FullPacket : BasePacket
     {
         public FullPacket()
-            : base(49)
+            : base(Consts.FULL_BUFFER_SIZE)
         {
         }
 

@@ -8,13 +8,13 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
         public SettPacket()
             : base()
         {
-            Command = "SETT";
+            Command = Consts.SETT_STRING;
         }
 
         public SettPacket(byte[] buffer)
             : base(buffer)
         {
-            Command = "SETT";
+            Command = Consts.SETT_STRING;
         }
     }
 }

@@ -34,9 +34,9 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             cmbSpeed.Items.Add(new CompositeObject("115200", (byte)Consts.eSerialSpeed.Speed115200));
             // Only 8 data bits, no parity and the two listed flow modes are offered, so apply can
             // only write these values.
-            cmbDataBit.Items.Add(new CompositeObject("8", 8));
-            cmbParity.Items.Add(new CompositeObject(ResourceStr.strNone, 0));
-            cmbFlow.Items.Add(new CompositeObject("MD-N32", 0));
+            cmbDataBit.Items.Add(new CompositeObject("8", (byte)Consts.eSerialDataSize.Size8Bit));
+            cmbParity.Items.Add(new CompositeObject(ResourceStr.strNone, (byte)Consts.eParity.No));
+            cmbFlow.Items.Add(new CompositeObject("MD-N32", (byte)Consts.eFlowControl.MDN32));
             cmbFlow.Items.Add(new CompositeObject("MD-IP32 " + ResourceStr.strOnBoard, (byte)Consts.eFlowControl.MDIP32));
             MainHelper.SetToolTip(btnSearch, ResourceStr.strSearch);
             MainHelper.SetToolTip(btnApply, ResourceStr.strApply);
@@ -387,7 +387,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             {
                 // The stop bit list holds a single entry, and only a value of 1 is supported.
                 cmbStopBit.SelectedIndex = 0;
-                if (fullPacket.StopBit != 1)
+                if (fullPacket.StopBit != Consts.STOP_BIT)
                 {
                     nonConfig = true;
                 }
@@ -478,7 +478,7 @@ namespace Brarenix.Musketeer.Client.TcpipConfig
             {
                 // Any debug code other than On, or a nonzero delimiter character, counts as
                 // a setting this tool does not support. The form cannot edit either of them.
-                if ((fullPacket.DebugCode != Consts.eDebugCode.On) || (fullPacket.DelimiterChar != 000) || (fullPacket.StopBit != 1))
+                if ((fullPacket.DebugCode != Consts.eDebugCode.On) || (fullPacket.DelimiterChar != Consts.DELIMITER_CHAR) || (fullPacket.StopBit != Consts.STOP_BIT))
                 {
                     nonConfig = true;
                 }
